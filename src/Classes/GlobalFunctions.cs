@@ -15,6 +15,15 @@ namespace LordeTro.SimplyPSO.Classes
         #region Methods
 
         /// <summary>
+        /// Goes before a distinguished name to make an LDAP path: the server named by the
+        /// ldapServer setting, or none for a serverless bind.
+        /// </summary>
+        internal static string LdapPrefix
+        {
+            get { return string.IsNullOrEmpty(Settings.Default.ldapServer) ? "LDAP://" : "LDAP://" + Settings.Default.ldapServer + "/"; }
+        }
+
+        /// <summary>
         /// Adds each target's distinguished name to the policy's msDS-PSOAppliesTo. Returns false
         /// after any directory error, which has been logged and shown to the user.
         /// </summary>
@@ -22,9 +31,9 @@ namespace LordeTro.SimplyPSO.Classes
         {
             var adAllowPath = psoObjectPath;
 
-            if (!adAllowPath.StartsWith("LDAP://"))
+            if (!adAllowPath.StartsWith("LDAP://", StringComparison.OrdinalIgnoreCase))
             {
-                adAllowPath = "LDAP://" + adAllowPath;
+                adAllowPath = LdapPrefix + adAllowPath;
             }
 
             var entry = new DirectoryEntry(adAllowPath);
@@ -38,7 +47,6 @@ namespace LordeTro.SimplyPSO.Classes
                         // attribute stores distinguished names.
                         entry.Properties["msDS-PSOAppliesTo"].Add(GetAdProperty(psoTargetPath1, "distinguishedName"));
                         entry.CommitChanges();
-                        entry.Close();
                     }
 
                     return true;
@@ -65,9 +73,9 @@ namespace LordeTro.SimplyPSO.Classes
         {
             var adAllowPath = psoObjectPath;
 
-            if (!adAllowPath.StartsWith("LDAP://"))
+            if (!adAllowPath.StartsWith("LDAP://", StringComparison.OrdinalIgnoreCase))
             {
-                adAllowPath = "LDAP://" + adAllowPath;
+                adAllowPath = LdapPrefix + adAllowPath;
             }
 
             var entry = new DirectoryEntry(adAllowPath);
@@ -79,7 +87,6 @@ namespace LordeTro.SimplyPSO.Classes
                     {
                         entry.Properties["msDS-PSOAppliesTo"].Remove(GetAdProperty(psoTargetPath1, "distinguishedName"));
                         entry.CommitChanges();
-                        entry.Close();
                     }
 
                     return true;
@@ -254,9 +261,9 @@ namespace LordeTro.SimplyPSO.Classes
 
                 var returnValue = string.Empty;
 
-                if (!adsPath.StartsWith("LDAP://"))
+                if (!adsPath.StartsWith("LDAP://", StringComparison.OrdinalIgnoreCase))
                 {
-                    adsPath = "LDAP://" + adsPath;
+                    adsPath = LdapPrefix + adsPath;
                 }
 
                 var entry = new DirectoryEntry(adsPath);
@@ -367,9 +374,9 @@ namespace LordeTro.SimplyPSO.Classes
                 }
 
                 // The prefix test looks at the caller's original path, not at the completed one.
-                if (!searchRootPath.StartsWith("LDAP://"))
+                if (!searchRootPath.StartsWith("LDAP://", StringComparison.OrdinalIgnoreCase))
                 {
-                    searchRootProtocolBasePath = "LDAP://" + searchRootProtocolBasePath;
+                    searchRootProtocolBasePath = LdapPrefix + searchRootProtocolBasePath;
                 }
 
                 var entry = new DirectoryEntry(searchRootProtocolBasePath);

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Security.Principal;
 using LogicNP.EZShellExtensions;
 using System.Runtime.InteropServices;
-using LordeTro.SimplyPSO.Forms;
+using Main = LordeTro.SimplyPSO.Forms.Main;
 
 namespace LordeTro.SimplyPSO.Classes
 {

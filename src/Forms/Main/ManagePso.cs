@@ -161,7 +161,7 @@ namespace LordeTro.SimplyPSO.Forms.Main
                     // missing.
                     if (!adsPath.StartsWith("LDAP://"))
                     {
-                        adsPath = "LDAP://" + adsPath;
+                        adsPath = GlobalFunctions.LdapPrefix + adsPath;
                     }
 
                     var container = new DirectoryEntry(adsPath);
@@ -177,8 +177,9 @@ namespace LordeTro.SimplyPSO.Forms.Main
                                 "CN=" + GlobalFunctions.GetAdProperty(item.Tag.ToString(), "name"), "msDS-PasswordSettings");
                             container.Children.Remove(psoTemp);
                             container.CommitChanges();
-                            container.Close();
                         }
+
+                        container.Close();
                     }
                 }
 
@@ -269,7 +270,7 @@ namespace LordeTro.SimplyPSO.Forms.Main
 
                 if (!adsPath.StartsWith("LDAP://"))
                 {
-                    adsPath = "LDAP://" + adsPath;
+                    adsPath = GlobalFunctions.LdapPrefix + adsPath;
                 }
 
                 // The container path is built the same way as in ButtonRemoveClick, so both
@@ -327,9 +328,8 @@ namespace LordeTro.SimplyPSO.Forms.Main
             {
                 if (listViewPSO.SelectedItems.Count == 1)
                 {
-                    string filter = "(&msDS-PSOApplied=*)";
-                    filter = filter.Replace("*", listViewPSO.SelectedItems[0].Tag.ToString());
-                    filter = filter.Replace("LDAP://", "");
+                    string filter = "(&(msDS-PSOApplied=*))";
+                    filter = filter.Replace("*", GlobalFunctions.GetAdProperty(listViewPSO.SelectedItems[0].Tag.ToString(), "distinguishedName"));
 
                     AdSearcher.GetAdSearcher(null, filter, null);
                 }
