@@ -15,7 +15,7 @@ namespace LogicNP.EZShellExtensions
                 using (var key = Registry.CurrentUser.CreateSubKey(keyName))
                 {
                     key.SetValue(string.Empty, type.FullName);
-                    key.SetValue("CodeBase", type.Assembly.Location);
+                    key.SetValue("CodeBase", type.Assembly.CodeBase);
                 }
             }
         }
