@@ -17,9 +17,6 @@ namespace LordeTro.SimplyPSO.Forms.Main
             // 
             // EditPso
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(433, 398);
             this.Name = "EditPso";
             this.Text = "Edit Password Settings Object";
             this.ResumeLayout(false);
