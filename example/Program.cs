@@ -159,6 +159,18 @@ namespace DirectoryConsole
         }
 
         /// <summary>
+        /// The library's ldapServer setting as this program's config sets it; empty without one.
+        /// </summary>
+        public static string LdapServer
+        {
+            get
+            {
+                var settings = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/LordeTro.SimplyPSO.Properties.Settings");
+                return settings == null ? string.Empty : settings.Settings.Get("ldapServer").Value.ValueXml.InnerText;
+            }
+        }
+
+        /// <summary>
         /// Creates the extensions recorded under HKCU\Software\Classes\ADSI\shellex\{handlers}.
         /// </summary>
         private static List<object> Registered(string handlers)
@@ -186,8 +198,7 @@ namespace DirectoryConsole
         /// </summary>
         private static IOleDataObject Select(params string[] distinguishedNames)
         {
-            var settings = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/LordeTro.SimplyPSO.Properties.Settings");
-            var server = settings == null ? string.Empty : settings.Settings.Get("ldapServer").Value.ValueXml.InnerText;
+            var server = LdapServer;
             var objects = new DSOBJECT[distinguishedNames.Length];
 
             for (var i = 0; i < objects.Length; i++)

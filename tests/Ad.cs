@@ -21,8 +21,7 @@ namespace SimplyPSO.Tests
         internal const string Sales = "OU=Sales," + Base;
         internal const string Container = "CN=Password Settings Container,CN=System," + Base;
 
-        private static readonly string Server = ((ClientSettingsSection)ConfigurationManager.GetSection(
-            "applicationSettings/LordeTro.SimplyPSO.Properties.Settings")).Settings.Get("ldapServer").Value.ValueXml.InnerText;
+        private static readonly string Server = Program.LdapServer;
 
         /// <summary>
         /// Registers the extensions and points the library at the server. The example's run reads
