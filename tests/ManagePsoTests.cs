@@ -161,10 +161,12 @@ namespace SimplyPSO.Tests
             }
         }
 
-        [Fact]
-        public void ViewLinkedObjectsListsExactlyTheUsersAndGroupsThePsoAppliesTo()
+        [Theory]
+        [InlineData("Linked")]
+        [InlineData("Linked (Sales)")]
+        public void ViewLinkedObjectsListsExactlyTheUsersAndGroupsThePsoAppliesTo(string prefix)
         {
-            var name = Ad.Unique("Linked");
+            var name = Ad.Unique(prefix);
             var dn = Ad.CreatePso(name, 75, Ad.Bob, Ad.Staff);
 
             try

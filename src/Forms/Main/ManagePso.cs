@@ -329,7 +329,9 @@ namespace LordeTro.SimplyPSO.Forms.Main
                 if (listViewPSO.SelectedItems.Count == 1)
                 {
                     string filter = "(&(msDS-PSOApplied=*))";
-                    filter = filter.Replace("*", GlobalFunctions.GetAdProperty(listViewPSO.SelectedItems[0].Tag.ToString(), "distinguishedName"));
+                    // The DN is escaped as a filter value (RFC 4515), so a name such as "Pso (2)" stays one value.
+                    filter = filter.Replace("*", GlobalFunctions.GetAdProperty(listViewPSO.SelectedItems[0].Tag.ToString(), "distinguishedName")
+                        .Replace("\\", "\\5c").Replace("*", "\\2a").Replace("(", "\\28").Replace(")", "\\29"));
 
                     AdSearcher.GetAdSearcher(null, filter, null);
                 }
