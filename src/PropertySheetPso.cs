@@ -31,6 +31,8 @@ namespace LordeTro.SimplyPSO
             {
                 // Required for Windows Form Designer support
                 InitializeComponent();
+                // Precedence values are compared as numbers, so 2 comes before 10.
+                _listViewPso.ListViewItemSorter = new ListViewColumnSorter();
             }
             catch (Exception ex)
             {
@@ -391,8 +393,8 @@ namespace LordeTro.SimplyPSO
                             ListViewItem item = new ListViewItem();
                             item.ImageIndex = 0;
                             item.Tag = pso;
-                            // The first column holds the precedence value as text, and the list
-                            // sorts on this text.
+                            // The first column holds the precedence value, and the list sorts on
+                            // it as a number.
                             item.Text = GlobalFunctions.GetAdProperty(pso, "msDS-PasswordSettingsPrecedence");
                             // The item is added before its name sub-item, so the row is in the
                             // list even if the name lookup throws.

@@ -100,7 +100,7 @@ namespace LordeTro.SimplyPSO.Classes
         internal sealed class AdFilters
         {
             internal const string AD_FILTER_PSO = "(&(objectCategory=msDS-PasswordSettings)(name=*))";
-            internal const string AD_FILTER_APPLIED_PSO = "(&msDS-PSOApplied=*)";
+            internal const string AD_FILTER_APPLIED_PSO = "(&(msDS-PSOApplied=*))";
         }
 
         /// <summary>
