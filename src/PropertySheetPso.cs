@@ -422,26 +422,28 @@ namespace LordeTro.SimplyPSO
         {
             try
             {
-                DirectoryEntry obj = new DirectoryEntry(adsPath);
-                if (obj != null)
+                using (DirectoryEntry obj = new DirectoryEntry(adsPath))
                 {
-                    // msDS-ResultantPSO is a constructed attribute that a plain bind does not
-                    // load, so it has to be requested by name before it can be read.
-                    obj.RefreshCache(new [] { "msDS-ResultantPSO" });
-					// When there is no resulting policy the value is null; this turns it into an
-					// empty string so the else branch shows the fallback text.
-					string pso = obj.Properties["msDS-ResultantPSO"].Value != null ? obj.Properties["msDS-ResultantPSO"].Value.ToString() : string.Empty;
-                    if (!String.IsNullOrEmpty(pso))
+                    if (obj != null)
                     {
-                        // The Tag keeps the policy path, or null when none is in effect, so other
-                        // code can tell the two cases apart without parsing the label.
-                        _labelEffectivePso.Tag = pso;
-                        _labelEffectivePso.Text = String.Format("- {0}", GlobalFunctions.GetAdProperty(pso, "name"));
-                    }
-                    else
-                    {
-                        _labelEffectivePso.Tag = null;
-                        _labelEffectivePso.Text = "- Effective PSO is not available or the current object is not a user...";
+                        // msDS-ResultantPSO is a constructed attribute that a plain bind does not
+                        // load, so it has to be requested by name before it can be read.
+                        obj.RefreshCache(new [] { "msDS-ResultantPSO" });
+						// When there is no resulting policy the value is null; this turns it into an
+						// empty string so the else branch shows the fallback text.
+						string pso = obj.Properties["msDS-ResultantPSO"].Value != null ? obj.Properties["msDS-ResultantPSO"].Value.ToString() : string.Empty;
+                        if (!String.IsNullOrEmpty(pso))
+                        {
+                            // The Tag keeps the policy path, or null when none is in effect, so other
+                            // code can tell the two cases apart without parsing the label.
+                            _labelEffectivePso.Tag = pso;
+                            _labelEffectivePso.Text = String.Format("- {0}", GlobalFunctions.GetAdProperty(pso, "name"));
+                        }
+                        else
+                        {
+                            _labelEffectivePso.Tag = null;
+                            _labelEffectivePso.Text = "- Effective PSO is not available or the current object is not a user...";
+                        }
                     }
                 }
             }

@@ -266,48 +266,49 @@ namespace LordeTro.SimplyPSO.Classes
                     adsPath = LdapPrefix + adsPath;
                 }
 
-                var entry = new DirectoryEntry(adsPath);
-
-                if (entry != null)
+                using (var entry = new DirectoryEntry(adsPath))
                 {
-                    // "class" is not a directory attribute here. It returns the entry's schema
-                    // class name instead.
-                    if (propertyName == "class")
+                    if (entry != null)
                     {
-                        if (!string.IsNullOrEmpty(entry.SchemaClassName))
+                        // "class" is not a directory attribute here. It returns the entry's schema
+                        // class name instead.
+                        if (propertyName == "class")
                         {
-                            returnValue = entry.SchemaClassName;
-                        }
-                    }
-                    else
-                    {
-                        var props = entry.Properties[propertyName];
-
-                        if (props != null)
-                        {
-                            if (props.Count == 1)
+                            if (!string.IsNullOrEmpty(entry.SchemaClassName))
                             {
-                                if (props[0] != null)
-                                {
-                                    returnValue = props[0].ToString();
-                                }
+                                returnValue = entry.SchemaClassName;
                             }
-                            else
+                        }
+                        else
+                        {
+                            var props = entry.Properties[propertyName];
+
+                            if (props != null)
                             {
-                                if (props.Count > 1)
+                                if (props.Count == 1)
                                 {
-                                    for (var i = 0; i < props.Count; i++)
+                                    if (props[0] != null)
                                     {
-                                        if (props[i] != null)
+                                        returnValue = props[0].ToString();
+                                    }
+                                }
+                                else
+                                {
+                                    if (props.Count > 1)
+                                    {
+                                        for (var i = 0; i < props.Count; i++)
                                         {
-                                            returnValue = string.Concat(returnValue, props[i], "|");
+                                            if (props[i] != null)
+                                            {
+                                                returnValue = string.Concat(returnValue, props[i], "|");
+                                            }
                                         }
                                     }
                                 }
                             }
                         }
-                    }
 
+                    }
                 }
 
                 return returnValue;
@@ -329,16 +330,18 @@ namespace LordeTro.SimplyPSO.Classes
                 }
 
                 var children = new List<string>();
-                var entry = new DirectoryEntry(menuOu);
-
-                if (entry != null)
+                using (var entry = new DirectoryEntry(menuOu))
                 {
-                    foreach (DirectoryEntry child in entry.Children)
+                    if (entry != null)
                     {
-                        children.Add(child.Path);
-                    }
+                        foreach (DirectoryEntry child in entry.Children)
+                        {
+                            children.Add(child.Path);
+                            child.Dispose();
+                        }
 
-                    return children;
+                        return children;
+                    }
                 }
 
                 return null;
@@ -379,20 +382,22 @@ namespace LordeTro.SimplyPSO.Classes
                     searchRootProtocolBasePath = LdapPrefix + searchRootProtocolBasePath;
                 }
 
-                var entry = new DirectoryEntry(searchRootProtocolBasePath);
-
-                if (entry != null)
+                using (var entry = new DirectoryEntry(searchRootProtocolBasePath))
                 {
-                    // The search uses subtree scope, so entries in nested containers are included
-                    // as well as direct children.
-                    var searcher = new DirectorySearcher(entry) { Filter = "objectClass=" + searchFilterClass, SearchScope = SearchScope.Subtree };
-
-                    var results = searcher.FindAll();
-                    searchEntries = new List<string>();
-
-                    foreach (SearchResult result in results)
+                    if (entry != null)
                     {
-                        searchEntries.Add(string.Concat(result.Properties["name"][0], "|", result.Properties["distinguishedName"][0]));
+                        // The search uses subtree scope, so entries in nested containers are included
+                        // as well as direct children.
+                        using (var searcher = new DirectorySearcher(entry) { Filter = "objectClass=" + searchFilterClass, SearchScope = SearchScope.Subtree })
+                        using (var results = searcher.FindAll())
+                        {
+                            searchEntries = new List<string>();
+
+                            foreach (SearchResult result in results)
+                            {
+                                searchEntries.Add(string.Concat(result.Properties["name"][0], "|", result.Properties["distinguishedName"][0]));
+                            }
+                        }
                     }
                 }
 

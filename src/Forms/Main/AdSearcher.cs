@@ -65,14 +65,16 @@ namespace LordeTro.SimplyPSO.Forms.Main
         {
             try
             {
-                var searcher = new DirectorySearcher(new DirectoryEntry(GlobalFunctions.LdapPrefix + searchRoot), filter)
-                                   { SearchScope = SearchScope.Subtree };
-
-                foreach (SearchResult result in searcher.FindAll())
+                using (var root = new DirectoryEntry(GlobalFunctions.LdapPrefix + searchRoot))
+                using (var searcher = new DirectorySearcher(root, filter) { SearchScope = SearchScope.Subtree })
+                using (var results = searcher.FindAll())
                 {
-                    var item = new ListViewItem(result.Properties[PublicConsts.AdValues.AD_NAME_PROP][0].ToString()) { Tag = result.Path };
-                    item.SubItems.Add(GlobalFunctions.ConvertDncn(result.Properties[PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP][0].ToString()));
-                    listViewResults.Items.Add(item);
+                    foreach (SearchResult result in results)
+                    {
+                        var item = new ListViewItem(result.Properties[PublicConsts.AdValues.AD_NAME_PROP][0].ToString()) { Tag = result.Path };
+                        item.SubItems.Add(GlobalFunctions.ConvertDncn(result.Properties[PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP][0].ToString()));
+                        listViewResults.Items.Add(item);
+                    }
                 }
             }
             catch (Exception exception)

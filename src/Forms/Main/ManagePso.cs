@@ -164,22 +164,23 @@ namespace LordeTro.SimplyPSO.Forms.Main
                         adsPath = GlobalFunctions.LdapPrefix + adsPath;
                     }
 
-                    var container = new DirectoryEntry(adsPath);
-
-                    if (container != null)
+                    using (var container = new DirectoryEntry(adsPath))
                     {
-                        //Delete all selected PSOs
-                        foreach (ListViewItem item in listViewPSO.SelectedItems)
+                        if (container != null)
                         {
-                            // Each child is found by a CN built from the item's name attribute and
-                            // is limited to the msDS-PasswordSettings class.
-                            DirectoryEntry psoTemp = container.Children.Find(
-                                "CN=" + GlobalFunctions.GetAdProperty(item.Tag.ToString(), "name"), "msDS-PasswordSettings");
-                            container.Children.Remove(psoTemp);
-                            container.CommitChanges();
-                        }
+                            //Delete all selected PSOs
+                            foreach (ListViewItem item in listViewPSO.SelectedItems)
+                            {
+                                // Each child is found by a CN built from the item's name attribute and
+                                // is limited to the msDS-PasswordSettings class.
+                                DirectoryEntry psoTemp = container.Children.Find(
+                                    "CN=" + GlobalFunctions.GetAdProperty(item.Tag.ToString(), "name"), "msDS-PasswordSettings");
+                                container.Children.Remove(psoTemp);
+                                container.CommitChanges();
+                            }
 
-                        container.Close();
+                            container.Close();
+                        }
                     }
                 }
 
