@@ -118,7 +118,16 @@ namespace LordeTro.SimplyPSO.Classes
             {
                 eventLog.Log = "Application";
                 eventLog.Source = "SimplyPSO";
-                eventLog.WriteEntry(messageToLog, EventLogEntryType.Error, 1);
+                // A failed event log write, as for a user who may not register the source, still
+                // leaves the log file and the message box.
+                try
+                {
+                    eventLog.WriteEntry(messageToLog, EventLogEntryType.Error, 1);
+                }
+                catch (SystemException)
+                {
+                }
+
                 WriteToLogFile(messageToLog);
 
                 MessageBox.Show(
