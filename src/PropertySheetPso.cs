@@ -340,7 +340,7 @@ namespace LordeTro.SimplyPSO
                     if (classNames.Count == 1)
                     {
                         // The ClassNames is the one that defines the ClassType.
-                        if (classNames[0] == "user" || GlobalFunctions.GetAdProperty(names[0], "groupType") == "-2147483646")
+                        if (classNames[0] == PublicConsts.AdValues.AD_OBJ_CLASS_USER || GlobalFunctions.GetAdProperty(names[0], PublicConsts.AdValues.AD_GROUP_TYPE_PROP) == PublicConsts.AdValues.AD_GROUP_TYPE_GLOBAL_SECURITY)
                         {
                             // The path is stored only when exactly one object is selected and it
                             // is either a user or has that groupType value; every other path
@@ -378,7 +378,7 @@ namespace LordeTro.SimplyPSO
                 // The list is cleared on every call because this method also refreshes the page
                 // after link, unlink and edit.
                 _listViewPso.Items.Clear();
-                string list = GlobalFunctions.GetAdProperty(adsPath, "msDS-PSOApplied");
+                string list = GlobalFunctions.GetAdProperty(adsPath, PublicConsts.PsoParameters.PSO_APPLIED);
                 if (!String.IsNullOrEmpty(list))
                 {
                     string[] psos = list.Split('|');
@@ -395,13 +395,13 @@ namespace LordeTro.SimplyPSO
                             item.Tag = pso;
                             // The first column holds the precedence value, and the list sorts on
                             // it as a number.
-                            item.Text = GlobalFunctions.GetAdProperty(pso, "msDS-PasswordSettingsPrecedence");
+                            item.Text = GlobalFunctions.GetAdProperty(pso, PublicConsts.PsoParameters.PSO_PRIORITY);
                             // The item is added before its name sub-item, so the row is in the
                             // list even if the name lookup throws.
                             _listViewPso.Items.Add(item);
 
                             // Get individual fields...
-                            item.SubItems.Add(GlobalFunctions.GetAdProperty(pso, "name"));
+                            item.SubItems.Add(GlobalFunctions.GetAdProperty(pso, PublicConsts.AdValues.AD_NAME_PROP));
                         }
                     }
                     // Sorting runs once, after every row is in place, so rows appear in precedence
@@ -428,21 +428,21 @@ namespace LordeTro.SimplyPSO
                     {
                         // msDS-ResultantPSO is a constructed attribute that a plain bind does not
                         // load, so it has to be requested by name before it can be read.
-                        obj.RefreshCache(new [] { "msDS-ResultantPSO" });
+                        obj.RefreshCache(new [] { PublicConsts.PsoParameters.PSO_EFFECTIVE });
 						// When there is no resulting policy the value is null; this turns it into an
 						// empty string so the else branch shows the fallback text.
-						string pso = obj.Properties["msDS-ResultantPSO"].Value != null ? obj.Properties["msDS-ResultantPSO"].Value.ToString() : string.Empty;
+						string pso = obj.Properties[PublicConsts.PsoParameters.PSO_EFFECTIVE].Value != null ? obj.Properties[PublicConsts.PsoParameters.PSO_EFFECTIVE].Value.ToString() : string.Empty;
                         if (!String.IsNullOrEmpty(pso))
                         {
                             // The Tag keeps the policy path, or null when none is in effect, so other
                             // code can tell the two cases apart without parsing the label.
                             _labelEffectivePso.Tag = pso;
-                            _labelEffectivePso.Text = String.Format("- {0}", GlobalFunctions.GetAdProperty(pso, "name"));
+                            _labelEffectivePso.Text = String.Format("- {0}", GlobalFunctions.GetAdProperty(pso, PublicConsts.AdValues.AD_NAME_PROP));
                         }
                         else
                         {
                             _labelEffectivePso.Tag = null;
-                            _labelEffectivePso.Text = "- Effective PSO is not available or the current object is not a user...";
+                            _labelEffectivePso.Text = PublicConsts.Messages.MESSAGE_NO_EFFECTIVE_PSO;
                         }
                     }
                 }
@@ -473,7 +473,7 @@ namespace LordeTro.SimplyPSO
             try
             {
                 // Get PSOs from AD Search
-                string chosenPSOs = AdSearcher.GetAdSearcher(null, "(&(objectCategory=msDS-PasswordSettings)(name=*))", null);
+                string chosenPSOs = AdSearcher.GetAdSearcher(null, PublicConsts.AdFilters.AD_FILTER_PSO, null);
                 // An empty result means the search dialog was cancelled or nothing was chosen, and
                 // nothing is changed.
                 if (!String.IsNullOrEmpty(chosenPSOs))
@@ -496,7 +496,7 @@ namespace LordeTro.SimplyPSO
                     }
                     else
                     {
-                        MessageBox.Show(null, "PSO Couldn't be Assigned...", "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show(null, PublicConsts.Messages.MESSAGE_ASSIGN_FAILURE, "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
             }
@@ -522,7 +522,7 @@ namespace LordeTro.SimplyPSO
                         // Apply to the AD
                         if (!GlobalFunctions.UnassignFromPso(itemPso.Tag.ToString(), objects))
                         {
-                            MessageBox.Show(null, "PSO Couldn't be Assigned...", "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            MessageBox.Show(null, PublicConsts.Messages.MESSAGE_ASSIGN_FAILURE, "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                         }
                         GetObjectLinkedPsOs(_objectPath);
                         GetObjectEffectivePso(_objectPath);

@@ -45,7 +45,7 @@ namespace LordeTro.SimplyPSO.Classes
                     {
                         // The target is resolved by path to its distinguished name, because the
                         // attribute stores distinguished names.
-                        entry.Properties["msDS-PSOAppliesTo"].Add(GetAdProperty(psoTargetPath1, "distinguishedName"));
+                        entry.Properties[PublicConsts.PsoParameters.PSO_APPLIES_TO].Add(GetAdProperty(psoTargetPath1, PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP));
                         entry.CommitChanges();
                     }
 
@@ -85,7 +85,7 @@ namespace LordeTro.SimplyPSO.Classes
                 {
                     foreach (var psoTargetPath1 in psoTargetPath)
                     {
-                        entry.Properties["msDS-PSOAppliesTo"].Remove(GetAdProperty(psoTargetPath1, "distinguishedName"));
+                        entry.Properties[PublicConsts.PsoParameters.PSO_APPLIES_TO].Remove(GetAdProperty(psoTargetPath1, PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP));
                         entry.CommitChanges();
                     }
 
@@ -116,8 +116,8 @@ namespace LordeTro.SimplyPSO.Classes
 
             try
             {
-                eventLog.Log = "Application";
-                eventLog.Source = "SimplyPSO";
+                eventLog.Log = PublicConsts.General.EVENTLOG_NAME;
+                eventLog.Source = PublicConsts.General.PRODUCT_NAME;
                 // A failed event log write, as for a user who may not register the source, still
                 // leaves the log file and the message box.
                 try
@@ -132,8 +132,8 @@ namespace LordeTro.SimplyPSO.Classes
 
                 MessageBox.Show(
                     string.Format("{0}\n\r{1}",
-                    "An application error has occured. \n\r Please see the 'Application' event log for more information.",
-                    "\n\r Type 'Ctrl+C' to copy the contents of this message.\n\r"),
+                    PublicConsts.Messages.MESSAGE_ERROR,
+                    PublicConsts.Messages.MESSAGE_COPY),
                     "SimplyPSO by Example Software Co.",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error,
@@ -187,7 +187,7 @@ namespace LordeTro.SimplyPSO.Classes
             {
                 // If GetTempPath returns null, the concatenation leaves the file name alone and
                 // the file is opened relative to the current directory.
-                var sw = File.AppendText(GetTempPath() + "SimplyPSO.log");
+                var sw = File.AppendText(GetTempPath() + PublicConsts.General.LOG_FILE);
                 
                 try
                 {
@@ -281,7 +281,7 @@ namespace LordeTro.SimplyPSO.Classes
                     {
                         // "class" is not a directory attribute here. It returns the entry's schema
                         // class name instead.
-                        if (propertyName == "class")
+                        if (propertyName == PublicConsts.AdValues.AD_CLASS_PROP)
                         {
                             if (!string.IsNullOrEmpty(entry.SchemaClassName))
                             {
@@ -377,7 +377,7 @@ namespace LordeTro.SimplyPSO.Classes
                 // context taken from RootDSE. If that lookup fails, the root is left relative.
                 if (!fullDn)
                 {
-                    var adDefaultDomainNaming = GetAdProperty("LDAP://RootDSE", "defaultNamingContext");
+                    var adDefaultDomainNaming = GetAdProperty(PublicConsts.AdValues.AD_ROOTDSE, PublicConsts.AdValues.AD_DEFAULT_NAMING_CONTEXT);
                     
                     if (!string.IsNullOrEmpty(adDefaultDomainNaming))
                     {
@@ -404,7 +404,7 @@ namespace LordeTro.SimplyPSO.Classes
 
                             foreach (SearchResult result in results)
                             {
-                                searchEntries.Add(string.Concat(result.Properties["name"][0], "|", result.Properties["distinguishedName"][0]));
+                                searchEntries.Add(string.Concat(result.Properties[PublicConsts.AdValues.AD_NAME_PROP][0], "|", result.Properties[PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP][0]));
                             }
                         }
                     }

@@ -82,9 +82,9 @@ namespace LordeTro.SimplyPSO.Classes
                     {
                         // Containers, OUs and domain roots are rejected before the groupType
                         // lookup, which avoids a directory query for them.
-                        if (adclass[0] == "organizationalUnit" || adclass[0] == "container" || adclass[0] == "builtinDomain" || adclass[0] == "domainDNS")
+                        if (adclass[0] == PublicConsts.AdValues.AD_OBJ_CLASS_ORGUNIT || adclass[0] == PublicConsts.AdValues.AD_OBJ_CLASS_CONTAINER || adclass[0] == PublicConsts.AdValues.AD_OBJ_CLASS_BUILTIN_DOMAIN || adclass[0] == PublicConsts.AdValues.AD_OBJ_CLASS_DOMAIN_DNS)
                             return false;
-                        else if (adclass[0] == "user" || GlobalFunctions.GetAdProperty(adsname[0], "groupType") == "-2147483646")
+                        else if (adclass[0] == PublicConsts.AdValues.AD_OBJ_CLASS_USER || GlobalFunctions.GetAdProperty(adsname[0], PublicConsts.AdValues.AD_GROUP_TYPE_PROP) == PublicConsts.AdValues.AD_GROUP_TYPE_GLOBAL_SECURITY)
                             return true;
                     }
                     else
@@ -125,9 +125,9 @@ namespace LordeTro.SimplyPSO.Classes
         {
             try
             {
-                e.Menu.AddItem("Link to a New PSO...", "Link to a New PSO...", "SimplyPSO by LordeTro Solutions LTD.");
-                e.Menu.AddItem("Link to an Existing PSO...", "Link to an Existing PSO...", "SimplyPSO by LordeTro Solutions LTD.");
-                e.Menu.AddItem("Manage all PSOs...", "Manage all PSOs...", "SimplyPSO by LordeTro Solutions LTD.");
+                e.Menu.AddItem(PublicConsts.PsoTasks.AD_TASK_NEW_PSO, PublicConsts.PsoTasks.AD_TASK_NEW_PSO, "SimplyPSO by LordeTro Solutions LTD.");
+                e.Menu.AddItem(PublicConsts.PsoTasks.AD_TASK_EXISTING_PSO, PublicConsts.PsoTasks.AD_TASK_EXISTING_PSO, "SimplyPSO by LordeTro Solutions LTD.");
+                e.Menu.AddItem(PublicConsts.PsoTasks.AD_TASK_MANAGE_PSO, PublicConsts.PsoTasks.AD_TASK_MANAGE_PSO, "SimplyPSO by LordeTro Solutions LTD.");
             }
             catch (Exception ex)
             {
@@ -147,7 +147,7 @@ namespace LordeTro.SimplyPSO.Classes
                 // exactly, or the click is silently ignored.
                 switch (e.MenuItem.Verb)
                 {
-                    case "Link to a New PSO...":
+                    case PublicConsts.PsoTasks.AD_TASK_NEW_PSO:
                         // Selected names are passed as given by the data object, without resolving
                         // them, for every selected object.
                         List<string> adsname = new List<string>(_dsObjects.Length);
@@ -157,10 +157,10 @@ namespace LordeTro.SimplyPSO.Classes
                         }
                         Main.NewPso.GetNewPso(null, adsname);
                         break;
-                    case "Link to an Existing PSO...":
+                    case PublicConsts.PsoTasks.AD_TASK_EXISTING_PSO:
                         // The LDAP filter limits the picker to password settings objects; name=*
                         // excludes entries without a name.
-                        string selectpso = Main.AdSearcher.GetAdSearcher(null, "(&(objectCategory=msDS-PasswordSettings)(name=*))", null);
+                        string selectpso = Main.AdSearcher.GetAdSearcher(null, PublicConsts.AdFilters.AD_FILTER_PSO, null);
                         // A null or empty result means nothing was chosen, so no assignment or
                         // message follows.
                         if (!string.IsNullOrEmpty(selectpso))
@@ -171,12 +171,12 @@ namespace LordeTro.SimplyPSO.Classes
                                 adsname2.Add(_dsObjects[i].name);
                             }
                             if (GlobalFunctions.AssignToPso(selectpso, adsname2))
-                                MessageBox.Show(null, "PSO Assigned Successfully!", "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                                MessageBox.Show(null, PublicConsts.Messages.MESSAGE_ASSIGN_SUCCESS, "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                             else
-                                MessageBox.Show(null, "PSO Couldn't be Assigned...", "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                MessageBox.Show(null, PublicConsts.Messages.MESSAGE_ASSIGN_FAILURE, "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                         }
                         break;
-                    case "Manage all PSOs...":
+                    case PublicConsts.PsoTasks.AD_TASK_MANAGE_PSO:
                         Main.ManagePso.GetManagePso(null);
                         break;
                 }

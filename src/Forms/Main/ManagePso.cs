@@ -152,8 +152,8 @@ namespace LordeTro.SimplyPSO.Forms.Main
                 {
                     // For a defaultNamingContext of "DC=example,DC=com" this gives "CN=Password
                     // Settings Container,CN=System,DC=example,DC=com".
-                    string path = "CN=Password Settings Container,CN=System," +
-                                  GlobalFunctions.GetAdProperty("LDAP://RootDSE", "defaultNamingContext");
+                    string path = PublicConsts.AdValues.AD_PSC +
+                                  GlobalFunctions.GetAdProperty(PublicConsts.AdValues.AD_ROOTDSE, PublicConsts.AdValues.AD_DEFAULT_NAMING_CONTEXT);
 
                     string adsPath = path;
 
@@ -174,7 +174,7 @@ namespace LordeTro.SimplyPSO.Forms.Main
                                 // Each child is found by a CN built from the item's name attribute and
                                 // is limited to the msDS-PasswordSettings class.
                                 DirectoryEntry psoTemp = container.Children.Find(
-                                    "CN=" + GlobalFunctions.GetAdProperty(item.Tag.ToString(), "name"), "msDS-PasswordSettings");
+                                    "CN=" + GlobalFunctions.GetAdProperty(item.Tag.ToString(), PublicConsts.AdValues.AD_NAME_PROP), PublicConsts.AdValues.AD_OBJ_CLASS_PSO);
                                 container.Children.Remove(psoTemp);
                                 container.CommitChanges();
                             }
@@ -264,8 +264,8 @@ namespace LordeTro.SimplyPSO.Forms.Main
                 // rows.
                 listViewPSO.Items.Clear();
 
-                string path = "CN=Password Settings Container,CN=System," +
-                              GlobalFunctions.GetAdProperty("LDAP://RootDSE", "defaultNamingContext");
+                string path = PublicConsts.AdValues.AD_PSC +
+                              GlobalFunctions.GetAdProperty(PublicConsts.AdValues.AD_ROOTDSE, PublicConsts.AdValues.AD_DEFAULT_NAMING_CONTEXT);
 
                 string adsPath = path;
 
@@ -291,9 +291,9 @@ namespace LordeTro.SimplyPSO.Forms.Main
 
                             // Text is column 0, Priority, and the name goes into column 1,
                             // matching the designer's column order.
-                            item.Text = GlobalFunctions.GetAdProperty(pso, "msDS-PasswordSettingsPrecedence");
+                            item.Text = GlobalFunctions.GetAdProperty(pso, PublicConsts.PsoParameters.PSO_PRIORITY);
 
-                            item.SubItems.Add(GlobalFunctions.GetAdProperty(pso, "name"));
+                            item.SubItems.Add(GlobalFunctions.GetAdProperty(pso, PublicConsts.AdValues.AD_NAME_PROP));
 
                             listViewPSO.Items.Add(item);
                         }
@@ -329,9 +329,9 @@ namespace LordeTro.SimplyPSO.Forms.Main
             {
                 if (listViewPSO.SelectedItems.Count == 1)
                 {
-                    string filter = "(&(msDS-PSOApplied=*))";
+                    string filter = PublicConsts.AdFilters.AD_FILTER_APPLIED_PSO;
                     // The DN is escaped as a filter value (RFC 4515), so a name such as "Pso (2)" stays one value.
-                    filter = filter.Replace("*", GlobalFunctions.GetAdProperty(listViewPSO.SelectedItems[0].Tag.ToString(), "distinguishedName")
+                    filter = filter.Replace("*", GlobalFunctions.GetAdProperty(listViewPSO.SelectedItems[0].Tag.ToString(), PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP)
                         .Replace("\\", "\\5c").Replace("*", "\\2a").Replace("(", "\\28").Replace(")", "\\29"));
 
                     AdSearcher.GetAdSearcher(null, filter, null);
