@@ -27,25 +27,23 @@ namespace LordeTro.SimplyPSO.Classes
         /// Adds each target's distinguished name to the policy's msDS-PSOAppliesTo. Returns false
         /// after any directory error, which has been logged and shown to the user.
         /// </summary>
-        internal static bool AssignToPso(string psoObjectPath, List<string> psoTargetPath)
+        internal static bool AssignToPso(string psoObjectPath, List<string> psoTargetPaths)
         {
-            var adAllowPath = psoObjectPath;
-
-            if (!adAllowPath.StartsWith("LDAP://", StringComparison.OrdinalIgnoreCase))
+            if (!psoObjectPath.StartsWith("LDAP://", StringComparison.OrdinalIgnoreCase))
             {
-                adAllowPath = LdapPrefix + adAllowPath;
+                psoObjectPath = LdapPrefix + psoObjectPath;
             }
 
-            var entry = new DirectoryEntry(adAllowPath);
+            var entry = new DirectoryEntry(psoObjectPath);
             try
             {
                 if (entry != null)
                 {
-                    foreach (var psoTargetPath1 in psoTargetPath)
+                    foreach (var psoTargetPath in psoTargetPaths)
                     {
                         // The target is resolved by path to its distinguished name, because the
                         // attribute stores distinguished names.
-                        entry.Properties[PublicConsts.PsoParameters.PSO_APPLIES_TO].Add(GetAdProperty(psoTargetPath1, PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP));
+                        entry.Properties[PublicConsts.PsoParameters.PSO_APPLIES_TO].Add(GetAdProperty(psoTargetPath, PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP));
                         entry.CommitChanges();
                     }
 
@@ -69,23 +67,21 @@ namespace LordeTro.SimplyPSO.Classes
         /// This is the reverse of AssignToPso. Each target's distinguished name is removed from
         /// msDS-PSOAppliesTo.
         /// </summary>
-        internal static bool UnassignFromPso(string psoObjectPath, List<string> psoTargetPath)
+        internal static bool UnassignFromPso(string psoObjectPath, List<string> psoTargetPaths)
         {
-            var adAllowPath = psoObjectPath;
-
-            if (!adAllowPath.StartsWith("LDAP://", StringComparison.OrdinalIgnoreCase))
+            if (!psoObjectPath.StartsWith("LDAP://", StringComparison.OrdinalIgnoreCase))
             {
-                adAllowPath = LdapPrefix + adAllowPath;
+                psoObjectPath = LdapPrefix + psoObjectPath;
             }
 
-            var entry = new DirectoryEntry(adAllowPath);
+            var entry = new DirectoryEntry(psoObjectPath);
             try
             {
                 if (entry != null)
                 {
-                    foreach (var psoTargetPath1 in psoTargetPath)
+                    foreach (var psoTargetPath in psoTargetPaths)
                     {
-                        entry.Properties[PublicConsts.PsoParameters.PSO_APPLIES_TO].Remove(GetAdProperty(psoTargetPath1, PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP));
+                        entry.Properties[PublicConsts.PsoParameters.PSO_APPLIES_TO].Remove(GetAdProperty(psoTargetPath, PublicConsts.AdValues.AD_DISTINGUISHED_NAME_PROP));
                         entry.CommitChanges();
                     }
 
@@ -220,11 +216,9 @@ namespace LordeTro.SimplyPSO.Classes
 
                     for (var i = 0; i <= names.Length - 1; i++)
                     {
-                        var stringLen = names[i].Length;
-                        var startPos = stringLen - 3;
-                        // Substring(len - (len - 3)) is Substring(3), which drops a
-                        // three-character "XX=" prefix. For example, "OU=Sales" becomes "Sales".
-                        names[i] = names[i].Substring(names[i].Length - startPos);
+                        // Drops the three-character "XX=" prefix. For example, "OU=Sales" becomes
+                        // "Sales".
+                        names[i] = names[i].Substring(3);
                     }
 
                     var dncn = string.Empty;
@@ -329,17 +323,17 @@ namespace LordeTro.SimplyPSO.Classes
             }
         }
 
-        internal static List<string> GetOuChildren(string menuOu)
+        internal static List<string> GetOuChildren(string containerPath)
         {
             try
             {
-                if (string.IsNullOrEmpty(menuOu))
+                if (string.IsNullOrEmpty(containerPath))
                 {
                     return null;
                 }
 
                 var children = new List<string>();
-                using (var entry = new DirectoryEntry(menuOu))
+                using (var entry = new DirectoryEntry(containerPath))
                 {
                     if (entry != null)
                     {
@@ -423,12 +417,12 @@ namespace LordeTro.SimplyPSO.Classes
         {
             try
             {
-                var adsLargeInteger = largeAdsInt.GetType();
+                var largeIntegerType = largeAdsInt.GetType();
                 // HighPart and LowPart are read by late binding so that any COM large-integer
                 // object returned by the directory can be passed in. Both arrive as signed 32-bit
                 // halves.
-                long highPart = (int)adsLargeInteger.InvokeMember("HighPart", BindingFlags.GetProperty, null, largeAdsInt, null);
-                long lowPart = (int)adsLargeInteger.InvokeMember("LowPart", BindingFlags.GetProperty, null, largeAdsInt, null);
+                long highPart = (int)largeIntegerType.InvokeMember("HighPart", BindingFlags.GetProperty, null, largeAdsInt, null);
+                long lowPart = (int)largeIntegerType.InvokeMember("LowPart", BindingFlags.GetProperty, null, largeAdsInt, null);
 
                 // The low half is really unsigned, so a negative value means its top bit is set.
                 if (lowPart < 0)
@@ -440,8 +434,7 @@ namespace LordeTro.SimplyPSO.Classes
                 // increment above offsets. For example, high 0 and low -1 become 1 * 2^32 - 1 =
                 // 4294967295. An overflow throws under checked and ends in the catch, so 0 is
                 // returned.
-                var bigInt = checked(highPart * (long)Math.Pow(2, 32) + lowPart);
-                return bigInt;
+                return checked(highPart * (long)Math.Pow(2, 32) + lowPart);
             }
             catch (Exception ex)
             {
