@@ -17,7 +17,7 @@ namespace LordeTro.SimplyPSO
     /// </summary>
     [ComVisible(true)]
     [Guid("DD9C5350-5398-472f-A7E5-87E0596C8625")]
-    [TargetExtensionAttribute("ADSI", false)]
+    [TargetExtension("ADSI", false)]
     public sealed class PropertySheetPso : PropertySheetExtension
     {
         /// <summary>
@@ -350,7 +350,7 @@ namespace LordeTro.SimplyPSO
                             {
                                 // The linked list is filled before the effective policy, and both
                                 // read the same path, so the page opens with consistent data.
-                                GetObjectLinkedPsOs(_objectPath);
+                                GetObjectLinkedPsos(_objectPath);
                                 GetObjectEffectivePso(_objectPath);
                                 return true;
                             }
@@ -371,7 +371,7 @@ namespace LordeTro.SimplyPSO
         /// <summary>
         /// Fills the list with the PSOs linked to the object.
         /// </summary>
-        private void GetObjectLinkedPsOs(string adsPath)
+        private void GetObjectLinkedPsos(string adsPath)
         {
             try
             {
@@ -473,10 +473,10 @@ namespace LordeTro.SimplyPSO
             try
             {
                 // Get PSOs from AD Search
-                string chosenPSOs = AdSearcher.GetAdSearcher(null, PublicConsts.AdFilters.AD_FILTER_PSO, null);
+                string chosenPso = AdSearcher.GetAdSearcher(null, PublicConsts.AdFilters.AD_FILTER_PSO, null);
                 // An empty result means the search dialog was cancelled or nothing was chosen, and
                 // nothing is changed.
-                if (!String.IsNullOrEmpty(chosenPSOs))
+                if (!String.IsNullOrEmpty(chosenPso))
                 {
                     List<string> objects = new List<string>();
                     // The linking call takes a list of targets; this page only ever passes its own
@@ -484,11 +484,11 @@ namespace LordeTro.SimplyPSO
                     objects.Add(_objectPath);
 
                     // Apply to the AD
-                    if (GlobalFunctions.AssignToPso(chosenPSOs, objects))
+                    if (GlobalFunctions.AssignToPso(chosenPso, objects))
                     {
                         // Linking can change which policy wins, so both the list and the effective
                         // policy are reloaded.
-                        GetObjectLinkedPsOs(_objectPath);
+                        GetObjectLinkedPsos(_objectPath);
                         GetObjectEffectivePso(_objectPath);
                         // Pending paint messages are handled so the refreshed list shows before
                         // the handler returns.
@@ -524,7 +524,7 @@ namespace LordeTro.SimplyPSO
                         {
                             MessageBox.Show(null, PublicConsts.Messages.MESSAGE_ASSIGN_FAILURE, "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                         }
-                        GetObjectLinkedPsOs(_objectPath);
+                        GetObjectLinkedPsos(_objectPath);
                         GetObjectEffectivePso(_objectPath);
                         Application.DoEvents();
                     }
@@ -545,7 +545,7 @@ namespace LordeTro.SimplyPSO
                     // The edit dialog may change a policy's name or precedence, so the page
                     // reloads afterwards.
                     EditPso.GetEditPso(null, _listViewPso.SelectedItems[0].Tag.ToString());
-                    GetObjectLinkedPsOs(_objectPath);
+                    GetObjectLinkedPsos(_objectPath);
                     GetObjectEffectivePso(_objectPath);
                     Application.DoEvents();
                 }
@@ -564,7 +564,7 @@ namespace LordeTro.SimplyPSO
                 {
                     // Double-clicking a row does the same as the Edit button.
                     EditPso.GetEditPso(null, _listViewPso.SelectedItems[0].Tag.ToString());
-                    GetObjectLinkedPsOs(_objectPath);
+                    GetObjectLinkedPsos(_objectPath);
                     GetObjectEffectivePso(_objectPath);
                     Application.DoEvents();
                 }

@@ -160,17 +160,17 @@ namespace LordeTro.SimplyPSO.Classes
                     case PublicConsts.PsoTasks.AD_TASK_EXISTING_PSO:
                         // The LDAP filter limits the picker to password settings objects; name=*
                         // excludes entries without a name.
-                        string selectpso = Main.AdSearcher.GetAdSearcher(null, PublicConsts.AdFilters.AD_FILTER_PSO, null);
+                        string selectedPso = Main.AdSearcher.GetAdSearcher(null, PublicConsts.AdFilters.AD_FILTER_PSO, null);
                         // A null or empty result means nothing was chosen, so no assignment or
                         // message follows.
-                        if (!string.IsNullOrEmpty(selectpso))
+                        if (!string.IsNullOrEmpty(selectedPso))
                         {
-                            List<string> adsname2 = new List<string>(_dsObjects.Length);
+                            List<string> selectedNames = new List<string>(_dsObjects.Length);
                             for (int i = 0; i < _dsObjects.Length; i++)
                             {
-                                adsname2.Add(_dsObjects[i].name);
+                                selectedNames.Add(_dsObjects[i].name);
                             }
-                            if (GlobalFunctions.AssignToPso(selectpso, adsname2))
+                            if (GlobalFunctions.AssignToPso(selectedPso, selectedNames))
                                 MessageBox.Show(null, PublicConsts.Messages.MESSAGE_ASSIGN_SUCCESS, "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                             else
                                 MessageBox.Show(null, PublicConsts.Messages.MESSAGE_ASSIGN_FAILURE, "SimplyPSO by LordeTro Solutions LTD.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);

@@ -45,7 +45,7 @@ namespace LordeTro.SimplyPSO.Forms.Main
             try
             {
                 // The list is filled before ShowDialog so the dialog opens already populated.
-                managePso.ListPsOs();
+                managePso.ListPsos();
                 managePso.ShowDialog(sender);
                 managePso.Activate();
                 managePso.listViewPSO.Focus();
@@ -123,12 +123,12 @@ namespace LordeTro.SimplyPSO.Forms.Main
             {
                 if (listViewPSO.SelectedItems.Count == 1)
                 {
-                    // The item Tag holds the path string from GetOuChildren that ListPsOs stored,
+                    // The item Tag holds the path string from GetOuChildren that ListPsos stored,
                     // not the displayed name.
                     EditPso.GetEditPso(this, listViewPSO.SelectedItems[0].Tag.ToString());
                     // The list is rebuilt because an edit can change the precedence or name shown
                     // in either column.
-                    ListPsOs();
+                    ListPsos();
 
                     Application.DoEvents();
                 }
@@ -152,10 +152,8 @@ namespace LordeTro.SimplyPSO.Forms.Main
                 {
                     // For a defaultNamingContext of "DC=example,DC=com" this gives "CN=Password
                     // Settings Container,CN=System,DC=example,DC=com".
-                    string path = PublicConsts.AdValues.AD_PSC +
-                                  GlobalFunctions.GetAdProperty(PublicConsts.AdValues.AD_ROOTDSE, PublicConsts.AdValues.AD_DEFAULT_NAMING_CONTEXT);
-
-                    string adsPath = path;
+                    string adsPath = PublicConsts.AdValues.AD_PSC +
+                                     GlobalFunctions.GetAdProperty(PublicConsts.AdValues.AD_ROOTDSE, PublicConsts.AdValues.AD_DEFAULT_NAMING_CONTEXT);
 
                     // DirectoryEntry needs an LDAP ADsPath, so the prefix is added only when it is
                     // missing.
@@ -173,9 +171,9 @@ namespace LordeTro.SimplyPSO.Forms.Main
                             {
                                 // Each child is found by a CN built from the item's name attribute and
                                 // is limited to the msDS-PasswordSettings class.
-                                DirectoryEntry psoTemp = container.Children.Find(
+                                DirectoryEntry pso = container.Children.Find(
                                     "CN=" + GlobalFunctions.GetAdProperty(item.Tag.ToString(), PublicConsts.AdValues.AD_NAME_PROP), PublicConsts.AdValues.AD_OBJ_CLASS_PSO);
-                                container.Children.Remove(psoTemp);
+                                container.Children.Remove(pso);
                                 container.CommitChanges();
                             }
 
@@ -186,7 +184,7 @@ namespace LordeTro.SimplyPSO.Forms.Main
 
                 // This runs even when nothing was selected, so the view always reflects the
                 // directory after a remove attempt.
-                ListPsOs();
+                ListPsos();
 
                 Application.DoEvents();
             }
@@ -205,7 +203,7 @@ namespace LordeTro.SimplyPSO.Forms.Main
         {
             NewPso.GetNewPso(this, null);
 
-            ListPsOs();
+            ListPsos();
 
             Application.DoEvents();
         }
@@ -225,7 +223,7 @@ namespace LordeTro.SimplyPSO.Forms.Main
                 if (listViewPSO.SelectedItems.Count == 1)
                 {
                     EditPso.GetEditPso(this, listViewPSO.SelectedItems[0].Tag.ToString());
-                    ListPsOs();
+                    ListPsos();
 
                     Application.DoEvents();
                 }
@@ -256,7 +254,7 @@ namespace LordeTro.SimplyPSO.Forms.Main
 
         /// <summary>
         /// </summary>
-        private void ListPsOs()
+        private void ListPsos()
         {
             try
             {
@@ -264,10 +262,8 @@ namespace LordeTro.SimplyPSO.Forms.Main
                 // rows.
                 listViewPSO.Items.Clear();
 
-                string path = PublicConsts.AdValues.AD_PSC +
-                              GlobalFunctions.GetAdProperty(PublicConsts.AdValues.AD_ROOTDSE, PublicConsts.AdValues.AD_DEFAULT_NAMING_CONTEXT);
-
-                string adsPath = path;
+                string adsPath = PublicConsts.AdValues.AD_PSC +
+                                 GlobalFunctions.GetAdProperty(PublicConsts.AdValues.AD_ROOTDSE, PublicConsts.AdValues.AD_DEFAULT_NAMING_CONTEXT);
 
                 if (!adsPath.StartsWith("LDAP://"))
                 {
